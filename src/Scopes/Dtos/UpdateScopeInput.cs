@@ -1,0 +1,8 @@
+using Volo.Abp.ObjectExtending;
+
+namespace Volo.Abp.OpenIddict.Scopes.Dtos;
+
+public class UpdateScopeInput : ExtensibleObject
+{
+    public HashSet<string> Resources { get; set; } = [];
+}
