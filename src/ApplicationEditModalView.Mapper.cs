@@ -1,3 +1,4 @@
+using OpenIddict.Abstractions;
 using Riok.Mapperly.Abstractions;
 using Volo.Abp.Mapperly;
 using Volo.Abp.OpenIddict.Applications.Dtos;
@@ -24,12 +25,12 @@ namespace Volo.Abp.OpenIddict.Pro.Web
         {
             // Built-in grant types, written with the "gt:" prefix, are removed so only custom
             // extension grants reach the update request; any other value passes through.
-            destination.ExtensionGrantTypes = new HashSetStringConverter(x => x != "gt:refresh_token"
-                                                                              && x != "gt:authorization_code"
-                                                                              && x != "gt:implicit"
-                                                                              && x != "gt:password"
-                                                                              && x != "gt:client_credentials"
-                                                                              && x != "gt:urn:ietf:params:oauth:grant-type:device_code")
+            destination.ExtensionGrantTypes = new HashSetStringConverter(x => x != OpenIddictConstants.Permissions.GrantTypes.RefreshToken
+                                                                              && x != OpenIddictConstants.Permissions.GrantTypes.AuthorizationCode
+                                                                              && x != OpenIddictConstants.Permissions.GrantTypes.Implicit
+                                                                              && x != OpenIddictConstants.Permissions.GrantTypes.Password
+                                                                              && x != OpenIddictConstants.Permissions.GrantTypes.ClientCredentials
+                                                                              && x != OpenIddictConstants.Permissions.GrantTypes.DeviceCode)
                                                                                 .Convert(source.ExtensionGrantTypes);
 
             // Redirect lists go through the same converter without a filter, so every entry is
